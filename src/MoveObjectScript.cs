@@ -1,0 +1,42 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves a speech bubble; bubblePivot places it and bubbleLabel shows the text.
+/// </summary>
+public class MoveObjectScript : MonoBehaviour {
+	
+	public float moveSpeed;
+	
+	public Transform bubblePivot;
+
+	public UILabel bubbleLabel;
+	
+	// Use this for initialization
+	void Start () 
+	{	
+	}
+
+	void Awake ()
+	{
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	}	
+
+	public void SetCustomMessage(string message)
+	{
+	}
+	
+	public void DeactivateObject()
+	{
+	}
+	
+	/// <summary>
+	/// Runs each time the object is turned on again, not only the first time.
+	/// </summary>
+	void OnEnable()
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Runs every frame.
+/// </summary>
+public class SliderSettingsg : MonoBehaviour {
+
+	// Update is called once per frame
+	void Update () {
+	}
+}
