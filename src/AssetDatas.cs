@@ -20,9 +20,17 @@ public class AssetDatas : MonoBehaviour {
 	
 	void Awake()
 	{
+		previewManager = (PreviewManager)FindObjectOfType(typeof(PreviewManager));
+		showManager = (ShowManager)FindObjectOfType(typeof(ShowManager));
+		if(previewManager != null)
+			previewManager.InitAssetDatasComponent(this);
+		if(showManager != null)
+			showManager.assets = this;
 	}
 	
 	void OnDestroy()
 	{
+		if(previewManager != null)
+			previewManager.DeallocAssetDatasComponent(false);
 	}
 }

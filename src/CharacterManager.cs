@@ -29,6 +29,9 @@ public class CharacterManager : MonoBehaviour {
 	/// </summary>
 	public void Enable (int _animID)
 	{
+		gameObject.SetActive(true);
+		animation.clip = animDataHolder.animationClips[_animID];
+		animation.Play();
 	}
 
 	// Update is called once per frame

@@ -18,17 +18,35 @@ public class CharacterPreview : MonoBehaviour {
 	/// </summary>
 	public void RefreshCharacter(Object characterObject, int sceneID, AnimationClip clip, int animID)
 	{
+		CharacterManager characterManager = CreateCharacter(characterObject, sceneID);
+		characterManager.animDataHolder = animDataHolder;
+		characterManager.Enable(animID);
 	}
 	
 	public void ShowCharacterFace(Object characterObject, int sceneID, RenderTexture renderTexture)
 	{
+		CreateCharacter(characterObject, sceneID).cameraParent.camera.targetTexture = renderTexture;
 	}
 	
 	public void Delete ()
 	{
+		Destroy(character);
 	}
 	
 	public void ChangeAnimation(AnimationClip clip)
 	{
+		character.animation.clip = clip;
+		character.animation.Play();
+	}
+	
+	//A NEW COPY IN PLACE OF THE OLD ONE, WEARING THE SCENE'S FACE
+	CharacterManager CreateCharacter(Object characterObject, int sceneID)
+	{
+		Delete();
+		character = (GameObject)Instantiate(characterObject);
+		character.transform.parent = transform;
+		CharacterManager characterManager = character.GetComponent<CharacterManager>();
+		characterManager.face.renderer.material.mainTexture = ShowDatas.LoadSceneFace(sceneID);
+		return characterManager;
 	}
 }

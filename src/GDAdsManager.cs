@@ -26,6 +26,10 @@ public class GDAdsManager : MonoBehaviour {
 	
 	void Start() 
 	{
+		purchaseScript.InitPurchaseComponent(sceneMenuNGUI, assetDatas);
+		musicSlider.value = PlayerPrefs.GetInt("music", 1);
+		soundSlider.value = PlayerPrefs.GetInt("sound", 1);
+		audioInstinct.mute = musicSlider.value == 0;
 	}
 	
 	
@@ -35,48 +39,61 @@ public class GDAdsManager : MonoBehaviour {
 	/// </summary>
 	public void attemptToRateApp (string str)
 	{
+		ShowDatas.shouldDisplayRateMe = false;
+		PlayerPrefs.SetInt("rateMe", 0);
 	}
 	
 	public void declineToRateApp (string str)
 	{
+		ShowDatas.shouldDisplayRateMe = false;
+		PlayerPrefs.SetInt("rateMe", 0);
 	}
 	
 	public void remindMeLater (string str)
 	{
+		ShowDatas.rateCount = 0;
 	}
 	
 	public void transactionRestore (string str)
 	{
+		ShowDatas.SaveUnlockedCharacter(int.Parse(str), 1);
 	}
 	
 	public void userWatchedEntireVideo (string str) 
 	{
+		ShowDatas.SaveUnlockedAnimation(int.Parse(str), 1);
 	}
 	
 	public void videoAds ()
 	{
+		ShowDatas.canPush = true;
 	}
 	
 	public void noVideoAds ()
 	{
+		ShowDatas.canPush = false;
 	}
 	
 	public void transactionCancelled ()
 	{
+		GDAndroidManager.Instance.HideHoldonView();
 	}
 	
 	public void productPurchased (string str) 
-	{	
+	{
+		ShowDatas.SaveUnlockedCharacter(int.Parse(str), 1);
 	}
 	
 	public void failedTransaction ()
 	{
+		GDAndroidManager.Instance.HideHoldonView();
 	}
 	
 	
 	
 	public void didRecieveMemoryWarning ()
 	{
+		Resources.UnloadUnusedAssets();
 	}
 	
     /// <summary>
@@ -85,6 +102,10 @@ public class GDAdsManager : MonoBehaviour {
     /// </summary>
     void OnApplicationPause(bool pauseStatus) 
 	{
+		if(pauseStatus)
+			audioInstinct.Pause();
+		else
+			audioInstinct.Play();
 	}
 	
 	/// <summary>
@@ -93,45 +114,62 @@ public class GDAdsManager : MonoBehaviour {
 	IEnumerator LoadImage(string str)
 	{
 		yield return true;
+		Texture2D image = new Texture2D(2, 2);
+		image.LoadImage(System.IO.File.ReadAllBytes(str));
+		sceneMenuNGUI.sceneMenu.faceCostomization.faceImage = image;
+		sceneMenuNGUI.sceneMenu.faceCostomization.ResetImage();
 	}
 	
 	
 	IEnumerator LoadAudioClip(string str)
 	{
 		yield return true;
+		audioInstinct.clip = new WWW("file://" + str).GetAudioClip(false);
+		audioInstinct.Play();
 	}
 	
 	void AudioConversionProgress(string progress)
 	{
+		songProgressBar.value = float.Parse(progress);
 	}
 	
 	public void MusicToggle()
 	{
+		musicSlider.value = 1 - musicSlider.value;
+		PlayerPrefs.SetInt("music", (int)musicSlider.value);
+		audioInstinct.mute = musicSlider.value == 0;
 	}
 	
 	
 	public void SoundToggle()
 	{
+		soundSlider.value = 1 - soundSlider.value;
+		PlayerPrefs.SetInt("sound", (int)soundSlider.value);
 	}
 	
 	public void loadAnimationSettings(string str)
 	{
+		ShowDatas.SaveSceneAnimation(ShowDatas.lastCustomEdited, int.Parse(str));
 	}
 
 	public void recieveAudioMsg (string str)
-	{	
+	{
+		StartCoroutine(LoadAudioClip(str));
 	}
 
 	public void dismissMedia()
 	{
+		songProgressBar.gameObject.SetActive(false);
 	}
 	
 	public void recieveImageMsg (string str)
 	{
+		StartCoroutine(LoadImage(str));
 	}
 	
 	public void mediaPickerDidCancel ()
 	{
+		GDAndroidManager.Instance.HideHoldonView();
 	}
 	
 }

@@ -10,43 +10,66 @@ public class GDAndroidManager
     /// </summary>
     private static GDAndroidManager instance = null;
  
+    private AndroidJavaObject activity;
+ 
     // Make the constructor private so that this class cannot be instantiated 
-    private GDAndroidManager() {} 
+    private GDAndroidManager()
+    {
+        activity = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity");
+    }
+
+    public static GDAndroidManager Instance
+    {
+        get
+        {
+            if(instance == null)
+                instance = new GDAndroidManager();
+            return instance;
+        }
+    }
  
     public void BridgeFunction()
     {
+        activity.Call("BridgeFunction");
     }
 
     public void SelectImageFromGallery() 
-    {    
-
+    {
+        activity.Call("SelectImageFromGallery");
     }
 
     public void TakePictureFromCamera() 
     {
+        activity.Call("TakePictureFromCamera");
     }
 
     public void CallRateMeNative() 
     {
+        activity.Call("CallRateMeNative");
     }
 
     public void ShowHoldonView() 
     {
+        activity.Call("ShowHoldonView");
     }
 
     public void HideHoldonView() 
     {
+        activity.Call("HideHoldonView");
     }
 
     public void ShareGame(string title, string body) 
     {
+        activity.Call("ShareGame", title, body);
     }
         
     public void ShowMessageAlert(string title, string body) 
     {
+        activity.Call("ShowMessageAlert", title, body);
     }
         
     public void ExitGame() 
     {
+        activity.Call("ExitGame");
     }
 } 

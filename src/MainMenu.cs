@@ -24,6 +24,12 @@ public class MainMenu : MonoBehaviour {
 	
 	void Start () 
 	{
+		ShowDatas.defaultFace = defaultFace;
+		ShowDatas.defaultFaces = defaultFaces;
+		ShowDatas.UpdateScenesCount(sceneCount);
+		ShowDatas.PrepareFirstRunDatas();
+		actualScreen = PlayerPrefs.GetInt("lastScreen");
+		previewManager.GeneratePreview(actualScen, false);
 	}
 	
 	/// <summary>
@@ -32,12 +38,27 @@ public class MainMenu : MonoBehaviour {
 	/// </summary>
 	public void SaveSettings(string mTitle, string mDirector, string mActor1, string mActor2, string mActor3, string mActor4)
 	{
+		ShowDatas.SaveClipTitle(mTitle);
+		ShowDatas.SaveClipDirector(mDirector);
+		ShowDatas.SaveClipActor(mActor1, 0);
+		ShowDatas.SaveClipActor(mActor2, 1);
+		ShowDatas.SaveClipActor(mActor3, 2);
+		ShowDatas.SaveClipActor(mActor4, 3);
+		ShowDatas.SaveIntroMessageActor(0, mActor1);
+		ShowDatas.SaveIntroMessageActor(1, mDirector);
+		Application.LoadLevel("Show");
 	}
 	public void OpenSceneEditor(int id)
 	{
+		ShowDatas.SetLastScreen(actualScreen);
+		if(ShowDatas.quickVideoMode)
+			OpenQuickEditor(id);
+		ShowDatas.OpenSceneEditorNew(id);
 	}
 	
 	void OpenQuickEditor(int id)
 	{
+		ShowDatas.lastQuickEdited = id;
+		ShowDatas.SaveQuickVideoEditedFace(id, 1);
 	}
 }

@@ -23,14 +23,18 @@ public class MoveObjectScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
+		transform.position = Vector3.MoveTowards(transform.position, bubblePivot.position, moveSpeed * Time.deltaTime);
 	}	
 
 	public void SetCustomMessage(string message)
 	{
+		bubbleLabel.text = message;
+		gameObject.SetActive(true);
 	}
 	
 	public void DeactivateObject()
 	{
+		gameObject.SetActive(false);
 	}
 	
 	/// <summary>
@@ -38,5 +42,6 @@ public class MoveObjectScript : MonoBehaviour {
 	/// </summary>
 	void OnEnable()
 	{
+		transform.position = bubblePivot.position;
 	}
 }

@@ -28,22 +28,35 @@ public class PreviewManager : MonoBehaviour {
 	/// </summary>
 	public void GeneratePreview(int id, bool deleteChracter) 
 	{
+		_id = id;
+		_deleteCharacter = deleteChracter;
+		GenerateScene(PlayerPrefs.GetInt("type" + id), PlayerPrefs.GetInt("character" + id), ShowDatas.LoadSceneFace(id), PlayerPrefs.GetInt("animation" + id), deleteChracter);
 	}
 	
 	void GenerateScene(int sceneID, int characterID, Texture2D faceTexture, int animationID, bool deleteChracter)
 	{
+		DestroyUnusedScene();
+		actualPreview = (GameObject)Instantiate(Resources.Load(assets.scenePrefabsNames[sceneID]));
+		SceneManager sceneManager = actualPreview.GetComponent<SceneManager>();
+		sceneManager.sceneCamera.camera.targetTexture = previewRenderTexture;
+		if(!deleteChracter)
+			sceneManager.AddCharacterTest(Resources.Load(assets.characterNames[characterID]), faceTexture, assets.animationClips[animationID], animationID, _id);
 	}
 	
 	public void InitAssetDatasComponent(AssetDatas _assetDatas) 
 	{
+		assets = _assetDatas;
 	}
 	
 	//if istrue than we call the method within mainmenunguiscript
 	public void DeallocAssetDatasComponent(bool isTrue) 
 	{
+		DestroyUnusedScene();
+		assets = null;
 	}
 	
 	public void DestroyUnusedScene () 
 	{
+		Destroy(actualPreview);
 	}
 }

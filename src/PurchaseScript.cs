@@ -33,39 +33,66 @@ public class PurchaseScript : MonoBehaviour {
 	/// </summary>
 	public void InitPurchaseComponent(SceneMenuNGUI _sceneMenuNGUI, AssetDatas _assetDatas)
 	{
-
+		sceneMenuNGUI = _sceneMenuNGUI;
+		assetDatas = _assetDatas;
+		Unibiller.onBillerReady += onBillerReady;
+		Unibiller.onTransactionsRestored += onTransactionsRestored;
+		Unibiller.onPurchaseCompleteEvent += onPurchased;
+		Unibiller.onPurchaseCancelled += onCancelled;
+		Unibiller.onPurchaseDeferred += onDeferred;
+		Unibiller.onPurchaseFailed += onFailed;
+		Unibiller.onDownloadProgressedEvent += onDownloadProgress;
+		Unibiller.onDownloadCompletedEventString += onDownloadSucceeded;
+		Unibiller.onDownloadFailedEvent += onDownloadFailed;
+		Unibiller.Initialise();
 	}
 	
 	private void onBillerReady (UnibillState state)
 	{
+		isReady = state != UnibillState.CRITICAL_ERROR;
+		items = Unibiller.AllPurchasableItems;
 	}
 	
 	void onTransactionsRestored (bool success)
 	{
+		GDAndroidManager.Instance.HideHoldonView();
+		statusMessage = "Restore " + (success ? "succeeded" : "failed");
 	}
 	
 	void onPurchased (PurchaseEvent e)
 	{
+		ShowDatas.SaveUnlockedCharacter(Array.IndexOf(items, e.PurchasedItem), 1);
+		GDAndroidManager.Instance.HideHoldonView();
+		statusMessage = "Purchased " + e.PurchasedItem.Id;
 	}
 	
 	void onCancelled (PurchasableItem item)
 	{
+		GDAndroidManager.Instance.HideHoldonView();
+		statusMessage = "Cancelled " + item.Id;
 	}
 	
 	void onDeferred (PurchasableItem item)
 	{
+		GDAndroidManager.Instance.HideHoldonView();
+		statusMessage = "Deferred " + item.Id;
 	}
 	
 	void onFailed (PurchasableItem item)
 	{
+		GDAndroidManager.Instance.HideHoldonView();
+		statusMessage = "Failed " + item.Id;
 	}
 
 	public void RestoreTransactions()
 	{
+		Unibiller.restoreTransactions();
 	}
     
 	public void PurchaseItem(int idx)
 	{
+		GDAndroidManager.Instance.ShowHoldonView();
+		Unibiller.initiatePurchase(items[idx]);
 	}
 	
 	/// <summary>
@@ -73,13 +100,16 @@ public class PurchaseScript : MonoBehaviour {
 	/// </summary>
 	static Action<PurchasableItem, int> onDownloadProgress = (item, progress) =>
 	{
+		Debug.Log("Download " + item.Id + ": " + progress + "%");
 	};
 	
 	static Action<PurchasableItem, string> onDownloadSucceeded = (arg1, arg2) =>
 	{
+		Debug.Log("Downloaded " + arg1.Id + " to " + arg2);
 	};
 	
 	static Action<PurchasableItem, string> onDownloadFailed = (obj, dir) =>
 	{
+		Debug.Log("Download of " + obj.Id + " failed: " + dir);
 	};
 }

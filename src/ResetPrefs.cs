@@ -9,6 +9,8 @@ public class ResetPrefs : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
+		if(sliderValue > 0)
+			PlayerPrefs.DeleteAll();
 	}
 	
 	// Update is called once per frame

@@ -27,10 +27,12 @@ public class SceneManager : MonoBehaviour {
 	
 	public void Awake()
 	{
+		characterManagers = new List<CharacterManager>();
 	}
 	
 	void AddCharacter (Object characterObject ,Texture2D faceTexture, AnimationClip clip, Vector3 position, int animationID)
 	{
+		AddCharacterWithIndex(characterManagers.Count, characterObject, faceTexture, clip, position, animationID);
 	}
 	
 	/// <summary>
@@ -38,10 +40,19 @@ public class SceneManager : MonoBehaviour {
 	/// </summary>
 	public void AddCharacterWithIndex(int ido,Object characterObject, Texture2D faceTexture, AnimationClip clip, Vector3 position, int _animationID)
 	{
+		GameObject newCharacter = (GameObject)Instantiate(characterObject);
+		newCharacter.transform.parent = transform;
+		newCharacter.transform.localPosition = position;
+		CharacterManager characterManager = newCharacter.GetComponent<CharacterManager>();
+		characterManager.face.renderer.material.mainTexture = faceTexture;
+		characterManagers.Insert(ido, characterManager);
+		characterManager.Enable(_animationID);
 	}
 	
 	public void AddCharacterTest(Object characterObject, Texture2D faceTexture, AnimationClip clip, int animationID, int sceneID)
 	{
+		sceneId = sceneID;
+		AddCharacter(characterObject, faceTexture, clip, Vector3.zero, animationID);
 	}
 	
 	// Update is called once per frame
@@ -51,10 +62,12 @@ public class SceneManager : MonoBehaviour {
 	
 	public void Enable()
     {
+		gameObject.SetActive(true);
     }
 
 	public void Disable()
     {
+		gameObject.SetActive(false);
     }
 	
 	/// <summary>
@@ -62,11 +75,16 @@ public class SceneManager : MonoBehaviour {
 	/// </summary>
 	public void InitBubblePrefab(GameObject _bGO)
 	{
+		bubblePrefab = _bGO;
 	}
 	
 	//do it for test
 	public void LinkCharacterWithMessage(int id, MoveObjectScript moveObjectScript)
 	{
+		characterManagers[id].moveObjectScript = moveObjectScript;
+		moveObjectScript.bubblePivot = characterManagers[id].cameraTarget.transform;
+		moveObjectScript.SetCustomMessage(ShowDatas.bubbleMessage[sceneId]);
+		bubblePrefab.SetActive(true);
 	}
 	
 }

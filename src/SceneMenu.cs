@@ -27,14 +27,20 @@ public class SceneMenu : MonoBehaviour {
 	public bool processingScreen,guiEnabled;
 	void Awake()
 	{
+		actualScen = ShowDatas.lastCustomEdited;
+		chosedCharacter = PlayerPrefs.GetInt("character" + actualScen);
+		chosenAnimation = PlayerPrefs.GetInt("animation" + actualScen);
 	}
 	
 	void Start ()
 	{
+		RefreshCharacterPreview(chosedCharacter, chosenAnimation);
 	}
 	
 	public void ShowCharacterFace()
 	{
+		GenerateFace();
+		characterPreview.ShowCharacterFace(Resources.Load(assets.characterNames[chosedCharacter]), actualScen, previewTexture);
 	}
 	
 	/// <summary>
@@ -42,17 +48,29 @@ public class SceneMenu : MonoBehaviour {
 	/// </summary>
 	public void RefreshCharacterPreview(int characterID, int animationID)
 	{
+		chosedCharacter = characterID;
+		chosenAnimation = animationID;
+		ShowDatas.SaveSceneCharacter(actualScen, characterID);
+		ShowDatas.SaveSceneAnimation(actualScen, animationID);
+		DeleteCharacterPreview();
+		characterPreview.RefreshCharacter(Resources.Load(assets.characterNames[characterID]), actualScen, assets.animationClips[animationID], animationID);
 	}
 	
 	void DeleteCharacterPreview()
 	{
+		characterPreview.Delete();
 	}
 	
 	void GenerateFace()
 	{
+		faceCostomization.editedSceneID = actualScen;
+		faceCostomization.gameObject.SetActive(true);
 	}
 	
 	public void RefreshAnimation(int animationID)
 	{
+		chosenAnimation = animationID;
+		ShowDatas.SaveSceneAnimation(actualScen, animationID);
+		characterPreview.ChangeAnimation(characterPreview.animDataHolder.animationClips[animationID]);
 	}
 }

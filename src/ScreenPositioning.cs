@@ -10,10 +10,12 @@ public class ScreenPositioning : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
+		message = Screen.width + "x" + Screen.height;
 	}
 	
 	void OnGUI() 
 	{
+		GUI.Label(new Rect(10, 10, 300, 20), message);
 	}
 				
 }

@@ -17,10 +17,17 @@ public class TitleTextAnimation : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
+		alpha = 0;
+		text.color = new Color32(255, 255, 255, alpha);
 	}
 	
 	// Update is called once per frame
 	void Update () 
-	{	
+	{
+		textAnimationEnabled = Time.timeSinceLevelLoad >= delay;
+		if(!textAnimationEnabled)
+			return;
+		alpha = fade ? (byte)Mathf.Min(255, alpha + 255 * Time.deltaTime) : (byte)255;
+		text.color = new Color32(255, 255, 255, alpha);
 	}
 }

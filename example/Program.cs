@@ -1,0 +1,78 @@
+// The host's run: loads a level, then reads typed lines that stand in for taps and for the
+// phone's messages: "Object.Method a|b" calls a method of a component of that object, "wait S"
+// runs S seconds of frames, "show Object" prints the object and its components' public fields.
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+public static class Program
+{
+	public static void Main(string[] args)
+	{
+		Levels.Register();
+		Application.LoadLevel(args.Length > 0 ? args[0] : "MainMenu");
+		string line;
+		while((line = Console.ReadLine()) != null)
+			if(line.Trim() != "")
+				Execute(line.Trim());
+	}
+
+	public static void Execute(string line)
+	{
+		string[] words = line.Split(' ', 2);
+		string rest = words.Length > 1 ? words[1] : "";
+		try
+		{
+			if(words[0] == "wait")
+				Engine.Run(float.Parse(rest));
+			else if(words[0] == "show")
+				Show(Find(rest));
+			else
+				Call(Find(words[0].Split('.')[0]), words[0].Split('.')[1], rest.Split('|'));
+		}
+		catch(Exception e)
+		{
+			Console.WriteLine("error: " + (e.InnerException ?? e).Message);
+		}
+	}
+
+	// Inactive objects are found too.
+	static GameObject Find(string name)
+	{
+		GameObject found = Engine.objects.Find(gameObject => gameObject.name == name);
+		if(found == null)
+			throw new Exception("no object " + name);
+		return found;
+	}
+
+	static void Call(GameObject gameObject, string method, string[] values)
+	{
+		foreach(Component component in gameObject.GetComponents<Component>())
+		{
+			MethodInfo info = component.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+			if(info == null)
+				continue;
+			ParameterInfo[] parameters = info.GetParameters();
+			info.Invoke(component, parameters.Select((parameter, i) => i < values.Length ? Convert.ChangeType(values[i], parameter.ParameterType) : parameter.DefaultValue).ToArray());
+			return;
+		}
+		Console.WriteLine("error: no " + method + " on " + gameObject.name);
+	}
+
+	static void Show(GameObject gameObject)
+	{
+		Console.WriteLine(gameObject.name + (gameObject.activeInHierarchy ? " active" : " inactive") + " at " + gameObject.transform.position + ", turned " + gameObject.transform.eulerAngles);
+		foreach(Component component in gameObject.GetComponents<Component>().Where(component => !(component is Transform)))
+			foreach(FieldInfo field in component.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public).Where(field => field.DeclaringType != typeof(Component)))
+				Console.WriteLine("  " + component.GetType().Name + "." + field.Name + " = " + Describe(field.GetValue(component)));
+	}
+
+	static string Describe(object value)
+	{
+		if(value is IEnumerable && !(value is string))
+			return "[" + string.Join(", ", ((IEnumerable)value).Cast<object>()) + "]";
+		return value == null ? "null" : value.ToString();
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class SceneMenuNGUI : MonoBehaviour {
+
+	public SceneMenu sceneMenu;
+}
