@@ -1,5 +1,6 @@
-// The host's part: the levels and prefabs that the engine's scene files would hold, built in
-// code, with blank placeholder art.
+// The host's part: the levels and prefabs of the engine's scene files, with blank art.
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 public static class Levels
@@ -61,7 +62,7 @@ public static class Levels
 		return root;
 	}
 
-	// What every level holds: the assets, the receiver of the phone's messages and the show data.
+	// In every level.
 	static AssetDatas Common(SceneMenuNGUI sceneMenuNGUI)
 	{
 		AssetDatas assets = Make<AssetDatas>("AssetDatas");
@@ -85,7 +86,6 @@ public static class Levels
 		MainMenu menu = Make<MainMenu>("MainMenu");
 		menu.sceneCount = 4;
 		menu.defaultFace = Blank(8, 8);
-		menu.defaultFaces = new Texture2D[] { menu.defaultFace };
 		menu.previewManager = Make<PreviewManager>("PreviewManager");
 		menu.previewManager.previewRenderTexture = new RenderTexture(256, 256, 24);
 		Butterfly butterfly = Make<Butterfly>("Butterfly");
@@ -119,7 +119,6 @@ public static class Levels
 		menu.characterPreview.animDataHolder.animationClips = dances;
 		FaceCustomizing face = Make<FaceCustomizing>("FaceCustomizing");
 		face.inputManager = menu.inputManager;
-		face.characterPreview = menu.characterPreview;
 		face.sceneMenu = menu;
 		face.faceObject = Make<Renderer>("FaceObject", face.gameObject).gameObject;
 		face.gameObject.SetActive(false);
@@ -134,15 +133,10 @@ public static class Levels
 		ShowManager show = Make<ShowManager>("ShowManager");
 		show.sceneClipDuration = 2;
 		show.titlePanel = new GameObject("TitlePanel");
-		show.titleText = Make<UILabel>("TitleText", show.titlePanel);
-		show.titleDirectorText = Make<UILabel>("TitleDirectorText", show.titlePanel);
 		show.creditsScene = new GameObject("CreditsScene");
-		show.credtisTitleText = Make<UILabel>("CreditsTitleText", show.creditsScene);
-		show.credtisDirectorText = Make<UILabel>("CreditsDirectorText", show.creditsScene);
-		show.credtisActor1Text = Make<UILabel>("CreditsActor1Text", show.creditsScene);
-		show.credtisActor2Text = Make<UILabel>("CreditsActor2Text", show.creditsScene);
-		show.credtisActor3Text = Make<UILabel>("CreditsActor3Text", show.creditsScene);
-		show.credtisActor4Text = Make<UILabel>("CreditsActor4Text", show.creditsScene);
+		foreach(FieldInfo label in typeof(ShowManager).GetFields())
+			if(label.FieldType == typeof(UILabel))
+				label.SetValue(show, Make<UILabel>(label.Name, label.Name.StartsWith("credtis") ? show.creditsScene : show.titlePanel));
 		show.creditsScene.SetActive(false);
 		show.endScreenPanel = new GameObject("EndScreenPanel");
 		show.backBtn = Make<UIButton>("BackButton", show.endScreenPanel);
@@ -155,13 +149,8 @@ public static class Levels
 		bubble.bubbleLabel = Make<UILabel>("BubbleLabel", bubble.gameObject);
 		show.messagePanelOnCharacter = bubble.gameObject;
 		show.videoShowManager = Make<VideoShowManager>("VideoShowManager");
-		show.screenRecording = Make<SceneRecording>("SceneRecording");
-		show.dataHolder = show.gameObject.AddComponent<AnimationDataHolder>();
-		show.dataHolder.animationClips = dances;
-		foreach(GameObject hidden in new GameObject[] { show.endScreenPanel, show.danceOffPanel, bubble.gameObject, show.videoShowManager.gameObject })
+		foreach(GameObject hidden in show.promoBtns.Concat(new GameObject[] { show.endScreenPanel, show.danceOffPanel, bubble.gameObject, show.videoShowManager.gameObject }))
 			hidden.SetActive(false);
-		foreach(GameObject promo in show.promoBtns)
-			promo.SetActive(false);
 		Common(null);
 	}
 }

@@ -1,6 +1,4 @@
-// The host's run: loads a level, then reads typed lines that stand in for taps and for the
-// phone's messages: "Object.Method a|b" calls a method of a component of that object, "wait S"
-// runs S seconds of frames, "show Object" prints the object and its components' public fields.
+// The host's run: a level, then typed lines standing in for taps and the phone (see README.md).
 using System;
 using System.Collections;
 using System.Linq;
@@ -38,13 +36,9 @@ public static class Program
 		}
 	}
 
-	// Inactive objects are found too.
 	static GameObject Find(string name)
 	{
-		GameObject found = Engine.objects.Find(gameObject => gameObject.name == name);
-		if(found == null)
-			throw new Exception("no object " + name);
-		return found;
+		return Engine.objects.Find(gameObject => gameObject.name == name) ?? throw new Exception("no object " + name);
 	}
 
 	static void Call(GameObject gameObject, string method, string[] values)

@@ -20,12 +20,7 @@ public class GDAndroidManager
 
     public static GDAndroidManager Instance
     {
-        get
-        {
-            if(instance == null)
-                instance = new GDAndroidManager();
-            return instance;
-        }
+        get { return instance ?? (instance = new GDAndroidManager()); }
     }
  
     public void BridgeFunction()

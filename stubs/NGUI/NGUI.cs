@@ -1,5 +1,4 @@
-// Stand-in for NGUI (an editor plug-in that no registry serves): the widgets that the project
-// sets, with nothing drawn.
+// Stand-in for NGUI (an editor plug-in that no registry serves); nothing is drawn.
 using UnityEngine;
 
 public class UILabel : MonoBehaviour
@@ -17,7 +16,6 @@ public class UIButton : MonoBehaviour
 	public bool isEnabled = true;
 }
 
-// Moves alpha from "from" to "to" over duration seconds, or back when played backward.
 public class TweenAlpha : MonoBehaviour
 {
 	public float from, to = 1f, duration = 1f, alpha;

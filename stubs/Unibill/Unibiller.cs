@@ -1,5 +1,4 @@
-// Stand-in for the Unibill billing service: it answers unpaid, refusing every purchase. Only a
-// test may set paying.
+// Stand-in for the Unibill billing service: it refuses every purchase; only a test may set paying.
 using System;
 
 public enum UnibillState
@@ -20,7 +19,6 @@ public class PurchaseEvent
 
 public static class Unibiller
 {
-	// The store's inventory, as the host configures it.
 	public static PurchasableItem[] AllPurchasableItems = new PurchasableItem[0];
 	public static bool paying;
 
@@ -44,7 +42,6 @@ public static class Unibiller
 			onPurchaseFailed(item);
 	}
 
-	// Nothing was bought, so nothing is restored.
 	public static void restoreTransactions()
 	{
 		onTransactionsRestored(true);

@@ -1,12 +1,11 @@
-// Stand-in for the Unity engine (a host program, not rebuilt): the run of frames, levels,
-// prefabs, time, saved values, input and the phone, each call to the phone written out as a line.
+// Stand-in for the Unity engine (a host, not rebuilt): frames, levels, prefabs and the phone.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	// The host's side: it registers levels and prefabs and runs the frames.
+	// The host registers levels and prefabs and runs the frames.
 	public static class Engine
 	{
 		public static Dictionary<string, Action> levels = new Dictionary<string, Action>();
@@ -24,7 +23,7 @@ namespace UnityEngine
 
 			public void Step()
 			{
-				if(frame > frameCount || until > Time.time || !owner.gameObject.activeInHierarchy)
+				if(frame > frameCount || until > Time.time)
 					return;
 				if(!routine.MoveNext())
 				{
@@ -37,7 +36,6 @@ namespace UnityEngine
 			}
 		}
 
-		// Wakes every component of an active object that has not woken yet.
 		public static void Awaken()
 		{
 			foreach(GameObject gameObject in objects.ToArray())
@@ -63,8 +61,7 @@ namespace UnityEngine
 					behaviour.started = true;
 					behaviour.Send("Start");
 				}
-				if(!behaviour.destroyed)
-					behaviour.Send("Update");
+				behaviour.Send("Update");
 			}
 			foreach(Routine routine in routines.ToArray())
 				if(routine.owner != null)
@@ -135,14 +132,12 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		// A power of two, so that time adds up exactly.
 		public static float time, deltaTime = 1f / 32;
 		internal static float levelStart;
 
 		public static float timeSinceLevelLoad { get { return time - levelStart; } }
 	}
 
-	// Keeps values in memory for the run.
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, object> values = new Dictionary<string, object>();
@@ -163,7 +158,6 @@ namespace UnityEngine
 		}
 	}
 
-	// The host sets the held button and the pointer.
 	public static class Input
 	{
 		public static Vector3 mousePosition;
@@ -177,20 +171,15 @@ namespace UnityEngine
 		public static int width = 800, height = 480;
 	}
 
+	// Nothing is drawn, so no place is kept.
 	public struct Rect
 	{
-		public float x, y, width, height;
-
 		public Rect(float x, float y, float width, float height)
 		{
-			this.x = x;
-			this.y = y;
-			this.width = width;
-			this.height = height;
 		}
 	}
 
-	// Nothing is drawn: the last label is kept to be read.
+	// The last label is kept.
 	public static class GUI
 	{
 		public static string lastLabel;
@@ -206,11 +195,8 @@ namespace UnityEngine
 		{
 			get
 			{
-				Vector3 point;
-				do
-					point = new Vector3((float)random.NextDouble() * 2 - 1, (float)random.NextDouble() * 2 - 1, (float)random.NextDouble() * 2 - 1);
-				while(point.magnitude > 1);
-				return point;
+				Vector3 point = new Vector3((float)random.NextDouble() - 0.5f, (float)random.NextDouble() - 0.5f, (float)random.NextDouble() - 0.5f);
+				return point * (float)(random.NextDouble() / point.magnitude);
 			}
 		}
 	}
@@ -223,7 +209,6 @@ namespace UnityEngine
 		public static float Clamp01(float value) { return Math.Clamp(value, 0f, 1f); }
 	}
 
-	// The phone: each call is written out as a line with its method and arguments.
 	public class AndroidJavaObject
 	{
 		protected string className;

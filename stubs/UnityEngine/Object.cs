@@ -1,8 +1,11 @@
-// Stand-in for the Unity engine (a host program, not rebuilt): objects, components and the
-// transform tree, with nothing drawn.
+// Stand-in for the Unity engine (a host, not rebuilt): objects, components and assets, with PNG
+// through StbImageSharp; nothing is drawn or played.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
+using StbImageSharp;
+using StbImageWriteSharp;
 
 namespace UnityEngine
 {
@@ -11,7 +14,6 @@ namespace UnityEngine
 		public virtual string name { get; set; }
 		internal bool destroyed;
 
-		// A destroyed object compares equal to null, as in the engine.
 		public static bool operator ==(Object a, Object b)
 		{
 			bool aNull = (object)a == null || a.destroyed, bNull = (object)b == null || b.destroyed;
@@ -22,7 +24,7 @@ namespace UnityEngine
 
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
-		// Builds a fresh copy of a prefab through its factory; its components wake at once.
+		// A fresh copy of a prefab, built by its factory.
 		public static Object Instantiate(Object original)
 		{
 			GameObject copy = ((GameObject)original).factory();
@@ -30,7 +32,6 @@ namespace UnityEngine
 			return copy;
 		}
 
-		// Takes the object and its children out at once.
 		public static void Destroy(Object obj)
 		{
 			GameObject gameObject = obj as GameObject;
@@ -73,7 +74,6 @@ namespace UnityEngine
 
 		internal bool isEnabled { get { Behaviour behaviour = this as Behaviour; return behaviour == null || behaviour.enabled; } }
 
-		// Lifecycle methods are found by name, public or not.
 		internal void Send(string method)
 		{
 			MethodInfo info = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -89,7 +89,6 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		// Runs the routine up to its first yield now; the rest runs in later frames.
 		public void StartCoroutine(System.Collections.IEnumerator routine)
 		{
 			Engine.Routine started = new Engine.Routine { owner = this, routine = routine };
@@ -112,7 +111,7 @@ namespace UnityEngine
 			Engine.objects.Add(this);
 		}
 
-		// A prefab: not in the level, only copied through its factory.
+		// A prefab, out of the level.
 		internal GameObject(string name, Func<GameObject> factory)
 		{
 			this.name = name;
@@ -123,10 +122,8 @@ namespace UnityEngine
 		public Camera camera { get { return GetComponent<Camera>(); } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
 
-		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
-		// Awake and OnEnable run when the object is first woken, OnEnable again at each activation.
 		public void SetActive(bool value)
 		{
 			bool wasActive = activeInHierarchy;
@@ -169,7 +166,6 @@ namespace UnityEngine
 		}
 	}
 
-	// Position is the parent's plus the local one; rotation is kept as Euler angles.
 	public class Transform : Component
 	{
 		Transform parentTransform;
@@ -181,13 +177,11 @@ namespace UnityEngine
 			get { return parentTransform; }
 			set
 			{
-				Vector3 world = position;
 				if(parentTransform != null)
 					parentTransform.children.Remove(this);
 				parentTransform = value;
 				if(value != null)
 					value.children.Add(this);
-				position = world;
 			}
 		}
 
@@ -200,6 +194,199 @@ namespace UnityEngine
 		public void Rotate(Vector3 eulers)
 		{
 			eulerAngles = eulerAngles + eulers;
+		}
+	}
+
+	public struct Vector3
+	{
+		public float x, y, z;
+
+		public Vector3(float x, float y, float z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
+		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
+
+		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
+		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
+		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
+
+		public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
+
+		public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta)
+		{
+			float distance = Distance(current, target);
+			return distance <= maxDistanceDelta ? target : current + (target - current) * (maxDistanceDelta / distance);
+		}
+
+		public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
+	}
+
+	public struct Color32
+	{
+		public byte r, g, b, a;
+
+		public Color32(byte r, byte g, byte b, byte a)
+		{
+			this.r = r;
+			this.g = g;
+			this.b = b;
+			this.a = a;
+		}
+
+		public override string ToString() { return "RGBA(" + r + ", " + g + ", " + b + ", " + a + ")"; }
+	}
+
+	public enum TextureFormat
+	{
+		ARGB32
+	}
+
+	public class Texture : Object
+	{
+		public int width, height;
+
+		public override string ToString() { return name + " " + width + "x" + height; }
+	}
+
+	// RGBA bytes from the top row down; row 0 of GetPixel and SetPixel is the bottom one.
+	public class Texture2D : Texture
+	{
+		byte[] data;
+
+		public Texture2D(int width, int height)
+		{
+			this.width = width;
+			this.height = height;
+			data = new byte[width * height * 4];
+		}
+
+		public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height)
+		{
+		}
+
+		int At(int x, int y) { return ((height - 1 - y) * width + x) * 4; }
+
+		public Color32 GetPixel(int x, int y)
+		{
+			int at = At(x, y);
+			return new Color32(data[at], data[at + 1], data[at + 2], data[at + 3]);
+		}
+
+		public void SetPixel(int x, int y, Color32 color)
+		{
+			int at = At(x, y);
+			data[at] = color.r;
+			data[at + 1] = color.g;
+			data[at + 2] = color.b;
+			data[at + 3] = color.a;
+		}
+
+		public void Apply()
+		{
+		}
+
+		public bool LoadImage(byte[] file)
+		{
+			ImageResult image = ImageResult.FromMemory(file, StbImageSharp.ColorComponents.RedGreenBlueAlpha);
+			width = image.Width;
+			height = image.Height;
+			data = image.Data;
+			return true;
+		}
+
+		public byte[] EncodeToPNG()
+		{
+			MemoryStream stream = new MemoryStream();
+			new ImageWriter().WritePng(data, width, height, StbImageWriteSharp.ColorComponents.RedGreenBlueAlpha, stream);
+			return stream.ToArray();
+		}
+	}
+
+	public class RenderTexture : Texture
+	{
+		public RenderTexture(int width, int height, int depth)
+		{
+			this.width = width;
+			this.height = height;
+		}
+	}
+
+	public class Material : Object
+	{
+		Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
+
+		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
+
+		public Texture GetTexture(string propertyName)
+		{
+			Texture texture;
+			textures.TryGetValue(propertyName, out texture);
+			return texture;
+		}
+
+		public void SetTexture(string propertyName, Texture texture) { textures[propertyName] = texture; }
+
+	}
+
+	public class Renderer : Component
+	{
+		public Material material = new Material();
+	}
+
+	public class Camera : Behaviour
+	{
+		public RenderTexture targetTexture;
+	}
+
+	public class AnimationClip : Object
+	{
+	}
+
+	public class Animation : Behaviour
+	{
+		public AnimationClip clip;
+		public bool isPlaying;
+
+		public void Play() { isPlaying = clip != null; }
+	}
+
+	public class AudioClip : Object
+	{
+	}
+
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+		public bool mute, isPlaying;
+
+		public void Play() { isPlaying = clip != null; }
+		public void Pause() { isPlaying = false; }
+	}
+
+	public class GUIText : Behaviour
+	{
+		public string text;
+		public Color32 color;
+	}
+
+	// Sound is not decoded: the clip is named after the file.
+	public class WWW
+	{
+		public string url;
+
+		public WWW(string url)
+		{
+			this.url = url;
+		}
+
+		public AudioClip GetAudioClip(bool threeD)
+		{
+			return new AudioClip { name = url };
 		}
 	}
 }
