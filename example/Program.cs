@@ -10,7 +10,11 @@ public static class Program
 	public static void Main(string[] args)
 	{
 		Levels.Register();
-		Application.LoadLevel(args.Length > 0 ? args[0] : "MainMenu");
+		// The app opens on the main menu.
+		Application.LoadLevel("MainMenu");
+		Engine.Frame();
+		if(args.Length > 0)
+			Application.LoadLevel(args[0]);
 		string line;
 		while((line = Console.ReadLine()) != null)
 			if(line.Trim() != "")
@@ -28,7 +32,11 @@ public static class Program
 			else if(words[0] == "show")
 				Show(Find(rest));
 			else
+			{
+				// Each tap comes in a frame of its own.
+				Engine.Frame();
 				Call(Find(words[0].Split('.')[0]), words[0].Split('.')[1], rest.Split('|'));
+			}
 		}
 		catch(Exception e)
 		{
@@ -52,7 +60,7 @@ public static class Program
 			info.Invoke(component, parameters.Select((parameter, i) => i < values.Length ? Convert.ChangeType(values[i], parameter.ParameterType) : parameter.DefaultValue).ToArray());
 			return;
 		}
-		Console.WriteLine("error: no " + method + " on " + gameObject.name);
+		throw new Exception("no " + method);
 	}
 
 	static void Show(GameObject gameObject)

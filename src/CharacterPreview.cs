@@ -39,7 +39,6 @@ public class CharacterPreview : MonoBehaviour {
 		character.animation.Play();
 	}
 	
-	//A NEW COPY IN PLACE OF THE OLD ONE, WEARING THE SCENE'S FACE
 	CharacterManager CreateCharacter(Object characterObject, int sceneID)
 	{
 		Delete();

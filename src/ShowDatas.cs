@@ -231,7 +231,6 @@ public class ShowDatas : MonoBehaviour {
 		PlayerPrefs.SetString("intro" + id, introMessages[id] + actor);
 	}
 	
-	//THE SAVED FACE OF A SCENE, OR THE DEFAULT ONE
 	public static Texture2D LoadSceneFace(int id)
 	{
 		if(!PlayerPrefs.HasKey("face" + id))

@@ -44,7 +44,7 @@ namespace UnityEngine
 					{
 						component.awoken = true;
 						component.Send("Awake");
-						if(component.isEnabled)
+						if(component.isOn)
 							component.Send("OnEnable");
 					}
 		}
@@ -76,7 +76,7 @@ namespace UnityEngine
 		{
 			foreach(GameObject gameObject in objects.ToArray())
 				foreach(Component component in gameObject.components.ToArray())
-					if(component is MonoBehaviour && component.awoken && !component.destroyed && component.isEnabled && gameObject.activeInHierarchy)
+					if(component is MonoBehaviour && component.awoken && !component.destroyed && component.isOn && gameObject.activeInHierarchy)
 						yield return (MonoBehaviour)component;
 		}
 

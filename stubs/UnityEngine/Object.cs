@@ -70,9 +70,7 @@ namespace UnityEngine
 		public Renderer renderer { get { return gameObject.renderer; } }
 		public Animation animation { get { return gameObject.animation; } }
 
-		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-
-		internal bool isEnabled { get { Behaviour behaviour = this as Behaviour; return behaviour == null || behaviour.enabled; } }
+		internal bool isOn { get { Behaviour behaviour = this as Behaviour; return behaviour == null || behaviour.enabled; } }
 
 		internal void Send(string method)
 		{
@@ -131,7 +129,7 @@ namespace UnityEngine
 			if(wasActive || !activeInHierarchy)
 				return;
 			foreach(Component component in Subtree())
-				if(component.awoken && component.isEnabled && component.gameObject.activeInHierarchy)
+				if(component.awoken && component.isOn && component.gameObject.activeInHierarchy)
 					component.Send("OnEnable");
 			Engine.Awaken();
 		}
@@ -330,6 +328,8 @@ namespace UnityEngine
 		}
 
 		public void SetTexture(string propertyName, Texture texture) { textures[propertyName] = texture; }
+
+		public override string ToString() { return "Material " + mainTexture; }
 
 	}
 
