@@ -133,6 +133,7 @@ public class JobTests
 		Assert.Equal("(0, 0, 0) (0, 0, 0) False RGBA(9, 8, 7, 6)", face.position + " " + face.eulerAngles + " " + face.gameObject.activeInHierarchy + " " + worn.GetPixel(2, 1));
 		Type("FaceCustomizing.Back");
 		Assert.Equal("MainMenu 1", Application.loadedLevelName + " " + Int("edited1"));
+		File.Delete(path);
 	}
 
 	[Fact]
