@@ -52,7 +52,6 @@ public class SceneMenu : MonoBehaviour {
 		chosenAnimation = animationID;
 		ShowDatas.SaveSceneCharacter(actualScen, characterID);
 		ShowDatas.SaveSceneAnimation(actualScen, animationID);
-		DeleteCharacterPreview();
 		characterPreview.RefreshCharacter(Resources.Load(assets.characterNames[characterID]), actualScen, assets.animationClips[animationID], animationID);
 	}
 	
