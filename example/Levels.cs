@@ -136,7 +136,7 @@ public static class Levels
 		show.creditsScene = new GameObject("CreditsScene");
 		foreach(FieldInfo label in typeof(ShowManager).GetFields())
 			if(label.FieldType == typeof(UILabel))
-				label.SetValue(show, Make<UILabel>(label.Name, label.Name.StartsWith("credtis") ? show.creditsScene : show.titlePanel));
+				label.SetValue(show, Make<UILabel>(label.Name, label.Name.StartsWith("credits") ? show.creditsScene : show.titlePanel));
 		show.creditsScene.SetActive(false);
 		show.endScreenPanel = new GameObject("EndScreenPanel");
 		show.backBtn = Make<UIButton>("BackButton", show.endScreenPanel);

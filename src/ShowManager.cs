@@ -22,8 +22,8 @@ public class ShowManager : MonoBehaviour {
 	/// </summary>
 	int actualPlayingScene;
 	
-	public UILabel titleText,titleDirectorText, credtisTitleText,credtisDirectorText,
-	credtisActor1Text,credtisActor2Text,credtisActor3Text,credtisActor4Text;
+	public UILabel titleText,titleDirectorText, creditsTitleText,creditsDirectorText,
+	creditsActor1Text,creditsActor2Text,creditsActor3Text,creditsActor4Text;
 	
 	/// <summary>
 	/// Cached credit strings that fill the title and credit labels.
@@ -43,7 +43,7 @@ public class ShowManager : MonoBehaviour {
 	
 	public bool showEndScreen;
 	
-	private float clipLenght;
+	private float clipLength;
 	
 	private int screens;
 	
@@ -83,23 +83,23 @@ public class ShowManager : MonoBehaviour {
 	void Update () {
 		if(showEndScreen)
 			return;
-		clipLenght += Time.deltaTime;
-		if(clipLenght >= sceneClipDuration)
+		clipLength += Time.deltaTime;
+		if(clipLength >= sceneClipDuration)
 		{
-			clipLenght = 0;
+			clipLength = 0;
 			NextScene();
 		}
 	}
 	
 	void LoadClipCredits()
 	{
-		titleText.text = credtisTitleText.text = clipTitle = PlayerPrefs.GetString("title");
+		titleText.text = creditsTitleText.text = clipTitle = PlayerPrefs.GetString("title");
 		titleDirectorText.text = PlayerPrefs.GetString("intro0") + PlayerPrefs.GetString("intro1");
-		credtisDirectorText.text = clipDirector = PlayerPrefs.GetString("director");
-		credtisActor1Text.text = clipActor1 = PlayerPrefs.GetString("actor0");
-		credtisActor2Text.text = clipActor2 = PlayerPrefs.GetString("actor1");
-		credtisActor3Text.text = clipActor3 = PlayerPrefs.GetString("actor2");
-		credtisActor4Text.text = clipActor4 = PlayerPrefs.GetString("actor3");
+		creditsDirectorText.text = clipDirector = PlayerPrefs.GetString("director");
+		creditsActor1Text.text = clipActor1 = PlayerPrefs.GetString("actor0");
+		creditsActor2Text.text = clipActor2 = PlayerPrefs.GetString("actor1");
+		creditsActor3Text.text = clipActor3 = PlayerPrefs.GetString("actor2");
+		creditsActor4Text.text = clipActor4 = PlayerPrefs.GetString("actor3");
 	}
 	
 	void LoadScenes()
@@ -112,7 +112,7 @@ public class ShowManager : MonoBehaviour {
 	void StartShow()
 	{
 		actualPlayingScene = -1;
-		clipLenght = 0;
+		clipLength = 0;
 		showEndScreen = false;
 		endScreenPanel.SetActive(false);
 		titlePanel.SetActive(true);

@@ -173,7 +173,7 @@ public class JobTests
 				Assert.Equal("Hello (0, 2, 0)", Get<UILabel>("BubbleLabel").text + " " + Find("Bubble").transform.position);
 		}
 		Assert.Equal("TitlePanel;Stage0;Stage1 Bubble;CreditsScene;EndScreenPanel;EndScreenPanel", seen);
-		Assert.Equal("My Show Introducing Ann -  She is directed by Dana Di", Get<UILabel>("titleText").text + " " + Get<UILabel>("titleDirectorText").text + " " + Get<UILabel>("credtisActor4Text").text);
+		Assert.Equal("My Show Introducing Ann -  She is directed by Dana Di", Get<UILabel>("titleText").text + " " + Get<UILabel>("titleDirectorText").text + " " + Get<UILabel>("creditsActor4Text").text);
 	}
 
 	[Fact]
