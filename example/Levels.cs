@@ -122,7 +122,7 @@ public static class Levels
 		face.sceneMenu = menu;
 		face.faceObject = Make<Renderer>("FaceObject", face.gameObject).gameObject;
 		face.gameObject.SetActive(false);
-		menu.faceCostomization = face;
+		menu.faceCustomization = face;
 		SceneMenuNGUI sceneMenuNGUI = Make<SceneMenuNGUI>("SceneMenuNGUI");
 		sceneMenuNGUI.sceneMenu = menu;
 		menu.assets = Common(sceneMenuNGUI);

@@ -74,7 +74,7 @@ public class FaceCustomizing : MonoBehaviour {
 	public void Close()
 	{
 		gameObject.SetActive(false);
-		sceneMenu.RefreshCharacterPreview(sceneMenu.chosedCharacter, sceneMenu.chosenAnimation);
+		sceneMenu.RefreshCharacterPreview(sceneMenu.chosenCharacter, sceneMenu.chosenAnimation);
 	}
 	
 	public void FinishFace()

@@ -116,8 +116,8 @@ public class GDAdsManager : MonoBehaviour {
 		yield return true;
 		Texture2D image = new Texture2D(2, 2);
 		image.LoadImage(System.IO.File.ReadAllBytes(str));
-		sceneMenuNGUI.sceneMenu.faceCostomization.faceImage = image;
-		sceneMenuNGUI.sceneMenu.faceCostomization.ResetImage();
+		sceneMenuNGUI.sceneMenu.faceCustomization.faceImage = image;
+		sceneMenuNGUI.sceneMenu.faceCustomization.ResetImage();
 	}
 	
 	

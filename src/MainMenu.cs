@@ -14,10 +14,10 @@ public class MainMenu : MonoBehaviour {
 	/// <summary>
 	/// Typed as Object, so the inspector accepts any asset here.
 	/// </summary>
-	public Object faceCostomization;
+	public Object faceCustomization;
 	
 	public int actualScreen;
-	public int actualScen;
+	public int actualScene;
 	
 	public Texture2D defaultFace;
 	public Texture2D[] defaultFaces;
@@ -29,7 +29,7 @@ public class MainMenu : MonoBehaviour {
 		ShowDatas.UpdateScenesCount(sceneCount);
 		ShowDatas.PrepareFirstRunDatas();
 		actualScreen = PlayerPrefs.GetInt("lastScreen");
-		previewManager.GeneratePreview(actualScen, false);
+		previewManager.GeneratePreview(actualScene, false);
 	}
 	
 	/// <summary>

@@ -6,14 +6,14 @@ using UnityEngine;
 public class SceneMenu : MonoBehaviour {
 	
 	public PreviewManager previewManager;
-	public FaceCustomizing faceCostomization;
+	public FaceCustomizing faceCustomization;
 	
 	/// <summary>
-	/// actualScreen and actualScen are two separate fields; take care not to mix them up.
+	/// actualScreen and actualScene are two separate fields; take care not to mix them up.
 	/// </summary>
 	public int actualScreen;
 	public InputManager inputManager;
-	public int actualScen;
+	public int actualScene;
 	
 	public float scale;
 	public RenderTexture previewTexture;
@@ -21,26 +21,26 @@ public class SceneMenu : MonoBehaviour {
 	public CharacterPreview characterPreview;
 	public AssetDatas assets;
 	
-	public int chosedCharacter;
+	public int chosenCharacter;
 	public int chosenAnimation;
 	public Texture2D[] characterPreviewImage;
 	public bool processingScreen,guiEnabled;
 	void Awake()
 	{
-		actualScen = ShowDatas.lastCustomEdited;
-		chosedCharacter = PlayerPrefs.GetInt("character" + actualScen);
-		chosenAnimation = PlayerPrefs.GetInt("animation" + actualScen);
+		actualScene = ShowDatas.lastCustomEdited;
+		chosenCharacter = PlayerPrefs.GetInt("character" + actualScene);
+		chosenAnimation = PlayerPrefs.GetInt("animation" + actualScene);
 	}
 	
 	void Start ()
 	{
-		RefreshCharacterPreview(chosedCharacter, chosenAnimation);
+		RefreshCharacterPreview(chosenCharacter, chosenAnimation);
 	}
 	
 	public void ShowCharacterFace()
 	{
 		GenerateFace();
-		characterPreview.ShowCharacterFace(Resources.Load(assets.characterNames[chosedCharacter]), actualScen, previewTexture);
+		characterPreview.ShowCharacterFace(Resources.Load(assets.characterNames[chosenCharacter]), actualScene, previewTexture);
 	}
 	
 	/// <summary>
@@ -48,11 +48,11 @@ public class SceneMenu : MonoBehaviour {
 	/// </summary>
 	public void RefreshCharacterPreview(int characterID, int animationID)
 	{
-		chosedCharacter = characterID;
+		chosenCharacter = characterID;
 		chosenAnimation = animationID;
-		ShowDatas.SaveSceneCharacter(actualScen, characterID);
-		ShowDatas.SaveSceneAnimation(actualScen, animationID);
-		characterPreview.RefreshCharacter(Resources.Load(assets.characterNames[characterID]), actualScen, assets.animationClips[animationID], animationID);
+		ShowDatas.SaveSceneCharacter(actualScene, characterID);
+		ShowDatas.SaveSceneAnimation(actualScene, animationID);
+		characterPreview.RefreshCharacter(Resources.Load(assets.characterNames[characterID]), actualScene, assets.animationClips[animationID], animationID);
 	}
 	
 	void DeleteCharacterPreview()
@@ -62,14 +62,14 @@ public class SceneMenu : MonoBehaviour {
 	
 	void GenerateFace()
 	{
-		faceCostomization.editedSceneID = actualScen;
-		faceCostomization.gameObject.SetActive(true);
+		faceCustomization.editedSceneID = actualScene;
+		faceCustomization.gameObject.SetActive(true);
 	}
 	
 	public void RefreshAnimation(int animationID)
 	{
 		chosenAnimation = animationID;
-		ShowDatas.SaveSceneAnimation(actualScen, animationID);
+		ShowDatas.SaveSceneAnimation(actualScene, animationID);
 		characterPreview.ChangeAnimation(characterPreview.animDataHolder.animationClips[animationID]);
 	}
 }
