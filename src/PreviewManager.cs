@@ -24,22 +24,22 @@ public class PreviewManager : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// deleteChracter is stored and passed on to GenerateScene.
+	/// deleteCharacter is stored and passed on to GenerateScene.
 	/// </summary>
-	public void GeneratePreview(int id, bool deleteChracter) 
+	public void GeneratePreview(int id, bool deleteCharacter) 
 	{
 		_id = id;
-		_deleteCharacter = deleteChracter;
-		GenerateScene(PlayerPrefs.GetInt("type" + id), PlayerPrefs.GetInt("character" + id), ShowDatas.LoadSceneFace(id), PlayerPrefs.GetInt("animation" + id), deleteChracter);
+		_deleteCharacter = deleteCharacter;
+		GenerateScene(PlayerPrefs.GetInt("type" + id), PlayerPrefs.GetInt("character" + id), ShowDatas.LoadSceneFace(id), PlayerPrefs.GetInt("animation" + id), deleteCharacter);
 	}
 	
-	void GenerateScene(int sceneID, int characterID, Texture2D faceTexture, int animationID, bool deleteChracter)
+	void GenerateScene(int scenePrefabID, int characterID, Texture2D faceTexture, int animationID, bool deleteCharacter)
 	{
 		DestroyUnusedScene();
-		actualPreview = (GameObject)Instantiate(Resources.Load(assets.scenePrefabsNames[sceneID]));
+		actualPreview = (GameObject)Instantiate(Resources.Load(assets.scenePrefabsNames[scenePrefabID]));
 		SceneManager sceneManager = actualPreview.GetComponent<SceneManager>();
 		sceneManager.sceneCamera.camera.targetTexture = previewRenderTexture;
-		if(!deleteChracter)
+		if(!deleteCharacter)
 			sceneManager.AddCharacterTest(Resources.Load(assets.characterNames[characterID]), faceTexture, assets.animationClips[animationID], animationID, _id);
 	}
 	

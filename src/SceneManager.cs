@@ -36,16 +36,16 @@ public class SceneManager : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// ido picks the slot, instead of adding at the end.
+	/// index picks the slot, instead of adding at the end.
 	/// </summary>
-	public void AddCharacterWithIndex(int ido,Object characterObject, Texture2D faceTexture, AnimationClip clip, Vector3 position, int _animationID)
+	public void AddCharacterWithIndex(int index,Object characterObject, Texture2D faceTexture, AnimationClip clip, Vector3 position, int _animationID)
 	{
 		GameObject newCharacter = (GameObject)Instantiate(characterObject);
 		newCharacter.transform.parent = transform;
 		newCharacter.transform.localPosition = position;
 		CharacterManager characterManager = newCharacter.GetComponent<CharacterManager>();
 		characterManager.face.renderer.material.mainTexture = faceTexture;
-		characterManagers.Insert(ido, characterManager);
+		characterManagers.Insert(index, characterManager);
 		characterManager.Enable(_animationID);
 	}
 	
@@ -73,9 +73,9 @@ public class SceneManager : MonoBehaviour {
 	/// <summary>
 	/// The bubble prefab is set from outside and must be set before messages are linked.
 	/// </summary>
-	public void InitBubblePrefab(GameObject _bGO)
+	public void InitBubblePrefab(GameObject _bubblePrefab)
 	{
-		bubblePrefab = _bGO;
+		bubblePrefab = _bubblePrefab;
 	}
 	
 	//do it for test
