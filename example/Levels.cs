@@ -72,7 +72,7 @@ public static class Levels
 		GDAdsManager adsManager = Make<GDAdsManager>("GDAdsManager");
 		adsManager.sceneMenuNGUI = sceneMenuNGUI;
 		adsManager.assetDatas = assets;
-		adsManager.audioInstinct = adsManager.gameObject.AddComponent<AudioSource>();
+		adsManager.audioSource = adsManager.gameObject.AddComponent<AudioSource>();
 		adsManager.musicSlider = Make<UISlider>("MusicSlider");
 		adsManager.soundSlider = Make<UISlider>("SoundSlider");
 		adsManager.songProgressBar = Make<UISlider>("SongProgressBar");

@@ -14,7 +14,7 @@ public class GDAdsManager : MonoBehaviour {
 	public AssetDatas assetDatas;
 	public AnimationDataHolder dataHolder;
 	public MainMenuNguiScript mainMenuNGUI;
-	public AudioSource audioInstinct;	
+	public AudioSource audioSource;	
 	public UISlider musicSlider,soundSlider,songProgressBar;
     public PurchaseScript purchaseScript;
 	
@@ -29,7 +29,7 @@ public class GDAdsManager : MonoBehaviour {
 		purchaseScript.InitPurchaseComponent(sceneMenuNGUI, assetDatas);
 		musicSlider.value = PlayerPrefs.GetInt("music", 1);
 		soundSlider.value = PlayerPrefs.GetInt("sound", 1);
-		audioInstinct.mute = musicSlider.value == 0;
+		audioSource.mute = musicSlider.value == 0;
 	}
 	
 	
@@ -103,9 +103,9 @@ public class GDAdsManager : MonoBehaviour {
     void OnApplicationPause(bool pauseStatus) 
 	{
 		if(pauseStatus)
-			audioInstinct.Pause();
+			audioSource.Pause();
 		else
-			audioInstinct.Play();
+			audioSource.Play();
 	}
 	
 	/// <summary>
@@ -124,8 +124,8 @@ public class GDAdsManager : MonoBehaviour {
 	IEnumerator LoadAudioClip(string str)
 	{
 		yield return true;
-		audioInstinct.clip = new WWW("file://" + str).GetAudioClip(false);
-		audioInstinct.Play();
+		audioSource.clip = new WWW("file://" + str).GetAudioClip(false);
+		audioSource.Play();
 	}
 	
 	void AudioConversionProgress(string progress)
@@ -137,7 +137,7 @@ public class GDAdsManager : MonoBehaviour {
 	{
 		musicSlider.value = 1 - musicSlider.value;
 		PlayerPrefs.SetInt("music", (int)musicSlider.value);
-		audioInstinct.mute = musicSlider.value == 0;
+		audioSource.mute = musicSlider.value == 0;
 	}
 	
 	

@@ -198,11 +198,11 @@ public class JobTests
 		Type("GDAdsManager.MusicToggle", "GDAdsManager.SoundToggle");
 		Load("MainMenu", false);
 		GDAdsManager ads = Get<GDAdsManager>("GDAdsManager");
-		string stored = ads.audioInstinct.mute + " " + ads.musicSlider.value + ads.soundSlider.value;
+		string stored = ads.audioSource.mute + " " + ads.musicSlider.value + ads.soundSlider.value;
 		Type("GDAdsManager.MusicToggle", "GDAdsManager.recieveAudioMsg /tmp/song.wav", "wait 0.1", "GDAdsManager.AudioConversionProgress 0.5", "GDAdsManager.OnApplicationPause True");
-		bool paused = !ads.audioInstinct.isPlaying;
+		bool paused = !ads.audioSource.isPlaying;
 		Type("GDAdsManager.OnApplicationPause False");
-		Assert.Equal("True 00 False 1 file:///tmp/song.wav 0.5 True True", stored + " " + ads.audioInstinct.mute + " " + Int("music") + " " + ads.audioInstinct.clip.name + " " + ads.songProgressBar.value + " " + paused + " " + ads.audioInstinct.isPlaying);
+		Assert.Equal("True 00 False 1 file:///tmp/song.wav 0.5 True True", stored + " " + ads.audioSource.mute + " " + Int("music") + " " + ads.audioSource.clip.name + " " + ads.songProgressBar.value + " " + paused + " " + ads.audioSource.isPlaying);
 		ShowDatas.lastCustomEdited = 2;
 		string printed = Type("GDAdsManager.productPurchased 1", "GDAdsManager.userWatchedEntireVideo 1", "GDAdsManager.loadAnimationSettings 1", "PurchaseScript.PurchaseItem 0");
 		object status = typeof(PurchaseScript).GetField("statusMessage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Get<PurchaseScript>("PurchaseScript"));
