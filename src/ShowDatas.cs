@@ -30,12 +30,12 @@ public class ShowDatas : MonoBehaviour {
 	public static bool[] quickfaceSelectionDone;
 	
 	/// <summary>
-	/// bubbleMessage, characterLinkedWithMessage, messageAttachSucces and bubbleCaptionMessage are
+	/// bubbleMessage, characterLinkedWithMessage, messageAttachSuccess and bubbleCaptionMessage are
 	/// parallel arrays and must share one index.
 	/// </summary>
 	public static string[] bubbleMessage;
 	public static int[] characterLinkedWithMessage;
-	public static bool[] messageAttachSucces;
+	public static bool[] messageAttachSuccess;
 	public static string[] bubbleCaptionMessage;
 	
 	public static int lastCustomEdited;
@@ -88,7 +88,7 @@ public class ShowDatas : MonoBehaviour {
 		quickfaceSelectionDone = new bool[count];
 		bubbleMessage = new string[count];
 		characterLinkedWithMessage = new int[count];
-		messageAttachSucces = new bool[count];
+		messageAttachSuccess = new bool[count];
 		bubbleCaptionMessage = new string[count];
 		for(int i = 0; i < count; i++)
 		{
@@ -131,13 +131,13 @@ public class ShowDatas : MonoBehaviour {
 	{
 		int stored = PlayerPrefs.GetInt("scenesCount");
 		for(int i = stored; i < count; i++)
-			GenerateScenPrefs(i);
+			GenerateScenePrefs(i);
 		if(count > stored)
 			PlayerPrefs.SetInt("scenesCount", count);
 	}
 	
 	//SET EDITED ID BACK TO FALSE
-	public static void GenerateScenPrefs(int id)
+	public static void GenerateScenePrefs(int id)
 	{
 		PlayerPrefs.SetInt("edited" + id, 0);
 	}
@@ -157,9 +157,9 @@ public class ShowDatas : MonoBehaviour {
 		PlayerPrefs.SetInt("character" + id, characterID);
 	}
 	
-	public static void SaveSceneCharacterColor(int id, string characterID)
+	public static void SaveSceneCharacterColor(int id, string characterColor)
 	{
-		PlayerPrefs.SetString("characterColor" + id, characterID);
+		PlayerPrefs.SetString("characterColor" + id, characterColor);
 	}
 	
 	//SAVE THE ANIMATION INTO MEMORY
