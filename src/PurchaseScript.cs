@@ -103,13 +103,13 @@ public class PurchaseScript : MonoBehaviour {
 		Debug.Log("Download " + item.Id + ": " + progress + "%");
 	};
 	
-	static Action<PurchasableItem, string> onDownloadSucceeded = (arg1, arg2) =>
+	static Action<PurchasableItem, string> onDownloadSucceeded = (item, directory) =>
 	{
-		Debug.Log("Downloaded " + arg1.Id + " to " + arg2);
+		Debug.Log("Downloaded " + item.Id + " to " + directory);
 	};
 	
-	static Action<PurchasableItem, string> onDownloadFailed = (obj, dir) =>
+	static Action<PurchasableItem, string> onDownloadFailed = (item, dir) =>
 	{
-		Debug.Log("Download of " + obj.Id + " failed: " + dir);
+		Debug.Log("Download of " + item.Id + " failed: " + dir);
 	};
 }
