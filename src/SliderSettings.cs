@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Runs every frame.
 /// </summary>
-public class SliderSettingsg : MonoBehaviour {
+public class SliderSettings : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
