@@ -14,7 +14,7 @@ public class FaceCustomizing : MonoBehaviour {
 
 	public Texture2D faceImage;
 	public GameObject faceObject;
-	public RenderTexture renderText;
+	public RenderTexture renderTexture;
 	public Material depthMaterial;
 	public GameObject borderObject;
 	
