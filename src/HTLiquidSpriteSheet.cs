@@ -30,7 +30,7 @@ public class HTLiquidSpriteSheet : MonoBehaviour {
 	{
            // Ceil then modulo. For example, at 10 fps after 0.25 s, ceil(2.5) is 3, and 3 % 4 is
            // frame 3; a spriteCount of 0 gives no valid frame.
-           float currentFrame = (float)Mathf.Abs(Mathf.Ceil((Time.time-_startTime) * framesPerSecond)%spriteCount);
+           float currentFrame = Mathf.Abs(Mathf.Ceil((Time.time-_startTime) * framesPerSecond)%spriteCount);
            renderer.material.SetTexture ("_DiffuseTex",_diffuseTexture[(int)currentFrame]);
 	}
 	

@@ -25,7 +25,7 @@ public class HTLiquidSpriteSheett : MonoBehaviour {
 	void Update () 
 	{
            // Ceil then modulo. For example, 12 fps at 1 s gives 12, and 12 % 8 is frame 4.
-           float currentFrame = (float)Mathf.Abs(Mathf.Ceil((Time.time-_startTime) * framesPerSecond)%spriteCount);
+           float currentFrame = Mathf.Abs(Mathf.Ceil((Time.time-_startTime) * framesPerSecond)%spriteCount);
            renderer.material.SetTexture ("_DiffuseTex",_diffuseTexture[(int)currentFrame]);
 	}
 	
