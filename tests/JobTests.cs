@@ -223,7 +223,7 @@ public class JobTests
 		{
 			Vector3[] before = flies.Select(fly => fly.transform.position).ToArray();
 			Engine.Frame();
-			Assert.All(flies, fly => Assert.True(Vector3.Distance(before[Array.IndexOf(flies, fly)], fly.transform.position) <= 1 / 32f + 1e-5f && fly.transform.position.magnitude < 1.001f));
+			Assert.All(flies, fly => Assert.True(Vector3.Distance(before[Array.IndexOf(flies, fly)], fly.transform.position) <= Time.deltaTime + 1e-5f && fly.transform.position.magnitude < 1.001f));
 		}
 		Assert.Equal("Butterfly0 Butterfly1 Butterfly0 800x480 182.8125 True", string.Join(" ", flies.Select(fly => fly.name)) + " " + GUI.lastLabel + " " + Find("RotateObject").transform.eulerAngles.z + " " + PlayerPrefs.HasKey("scenesCount"));
 		new GameObject("Reset").AddComponent<ResetPrefs>().sliderValue = 1;
