@@ -7,9 +7,9 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests
+public class GameTests
 {
-	static JobTests()
+	static GameTests()
 	{
 		Levels.Register();
 	}
