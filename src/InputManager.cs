@@ -6,12 +6,12 @@ using UnityEngine;
 /// </summary>
 public class InputManager : MonoBehaviour {
 	
-	float lastPitchDistance;
+	float lastPinchDistance;
 	/// <summary>
 	/// These flags mark the first sample of a gesture, when there is no earlier value to compare
 	/// with.
 	/// </summary>
-	bool firstPitch;
+	bool firstPinch;
 	bool firstRotate;
 	float lastAngle;
 	
