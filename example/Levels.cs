@@ -141,7 +141,7 @@ public static class Levels
 		show.endScreenPanel = new GameObject("EndScreenPanel");
 		show.backBtn = Make<UIButton>("BackButton", show.endScreenPanel);
 		show.promoBtns = new GameObject[4];
-		for(int i = 0; i < 4; i++)
+		for(int i = 0; i < show.promoBtns.Length; i++)
 			show.promoBtns[i] = new GameObject("com.example.promo" + (i + 1));
 		show.danceOffPanel = new GameObject("DanceOffPanel");
 		MoveObjectScript bubble = Make<MoveObjectScript>("Bubble");
